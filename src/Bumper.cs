@@ -1,0 +1,100 @@
+using UnityEngine;
+
+public class Bumper : MonoBehaviour
+{
+	public Material Color;
+
+	public GameObject[] Bumpers;
+
+	public CarScript cars;
+
+	public int num;
+
+	[Header("Back")]
+	public Material ColorBack;
+
+	public GameObject[] BumpersBack;
+
+	public int numback;
+
+	private bool news;
+
+	/// <summary>
+	/// The flag is saved only from Update, so on a car's first load nothing has been stored and the
+	/// inspector values for colours and indices stay in effect.
+	/// </summary>
+	private void Start()
+	{
+		news = PlayerPrefsX.GetBool(cars.ID + "156s6d19d11sa6s1s6");
+		if (!news)
+		{
+			return;
+		}
+		Color.color = PlayerPrefsX.GetColor(cars.ID + "BumperColor199");
+		num = PlayerPrefs.GetInt(cars.ID + "Num59949");
+		for (int i = 0; i < Bumpers.Length; i++)
+		{
+			Bumpers[num].SetActive(value: true);
+			if (num > i)
+			{
+				Bumpers[i].SetActive(value: false);
+			}
+			if (num < i)
+			{
+				Bumpers[i].SetActive(value: false);
+			}
+		}
+		numback = PlayerPrefs.GetInt(cars.ID + "Num599948");
+		ColorBack.color = PlayerPrefsX.GetColor(cars.ID + "BumperColor195");
+		for (int j = 0; j < BumpersBack.Length; j++)
+		{
+			BumpersBack[numback].SetActive(value: true);
+			if (numback > j)
+			{
+				BumpersBack[j].SetActive(value: false);
+			}
+			if (numback < j)
+			{
+				BumpersBack[j].SetActive(value: false);
+			}
+		}
+	}
+
+	private void Update()
+	{
+		// Writes flag, both colours and both indices every frame, so the bumper choice persists
+		// even without pressing Ok.
+		news = true;
+		PlayerPrefsX.SetBool(cars.ID + "156s6d19d11sa6s1s6", news);
+		PlayerPrefsX.SetColor(cars.ID + "BumperColor199", Color.color);
+		PlayerPrefs.SetInt(cars.ID + "Num59949", num);
+		PlayerPrefsX.SetColor(cars.ID + "BumperColor195", ColorBack.color);
+		PlayerPrefs.SetInt(cars.ID + "Num599948", numback);
+		// Front and rear sets are separate: num picks a front bumper and numback a rear one, each
+		// with its own material.
+		for (int i = 0; i < Bumpers.Length; i++)
+		{
+			Bumpers[num].SetActive(value: true);
+			if (num > i)
+			{
+				Bumpers[i].SetActive(value: false);
+			}
+			if (num < i)
+			{
+				Bumpers[i].SetActive(value: false);
+			}
+		}
+		for (int j = 0; j < BumpersBack.Length; j++)
+		{
+			BumpersBack[numback].SetActive(value: true);
+			if (numback > j)
+			{
+				BumpersBack[j].SetActive(value: false);
+			}
+			if (numback < j)
+			{
+				BumpersBack[j].SetActive(value: false);
+			}
+		}
+	}
+}

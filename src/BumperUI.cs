@@ -1,0 +1,158 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BumperUI : MonoBehaviour
+{
+	public int Max;
+
+	public int MaxBack;
+
+	public int num;
+
+	public int numBack;
+
+	private Bumper bumpers;
+
+	public ColorS colors;
+
+	public Text txt;
+
+	public Toggle Front;
+
+	public Toggle Backs;
+
+	public void Start()
+	{
+		// Start reads only the index for whichever toggle is on; the other index stays 0 until
+		// Backss or Update changes it.
+		bumpers = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
+		num = bumpers.num;
+		if (Front.isOn)
+		{
+			num = bumpers.num;
+			if (num == 0)
+			{
+				txt.text = "Factory";
+			}
+			else
+			{
+				txt.text = "Custom " + num;
+			}
+			return;
+		}
+		numBack = bumpers.numback;
+		if (numBack == 0)
+		{
+			txt.text = "Factory";
+		}
+		else
+		{
+			txt.text = "Custom " + numBack;
+		}
+	}
+
+	private void Update()
+	{
+		bumpers = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
+		// Update labels index 0 as "None", while Start and Backss label it "Factory".
+		if (Front.isOn)
+		{
+			if (num == 0)
+			{
+				txt.text = "None";
+			}
+			else
+			{
+				txt.text = "Custom " + num;
+			}
+		}
+		else if (numBack == 0)
+		{
+			txt.text = "None";
+		}
+		else
+		{
+			txt.text = "Custom " + numBack;
+		}
+		// Pushes only the side whose toggle is on, and MaxBack is set only while Backs is on, so
+		// the rear range is 0 until that toggle is selected.
+		if (Front.isOn)
+		{
+			Max = bumpers.Bumpers.Length - 1;
+			bumpers.num = num;
+		}
+		if (Backs.isOn)
+		{
+			MaxBack = bumpers.BumpersBack.Length - 1;
+			bumpers.numback = numBack;
+		}
+	}
+
+	public void ColorClick()
+	{
+		if (Front.isOn)
+		{
+			colors.gameObject.SetActive(value: true);
+			// The picker gets the shared material, so colour edits apply to the bumper directly
+			// before any save.
+			colors.ColorMat = bumpers.Color;
+		}
+		else
+		{
+			colors.gameObject.SetActive(value: true);
+			colors.ColorMat = bumpers.ColorBack;
+		}
+	}
+
+	public void Next()
+	{
+		if (Front.isOn)
+		{
+			num++;
+			num = Mathf.Clamp(num, 0, Max);
+		}
+		else
+		{
+			numBack++;
+			numBack = Mathf.Clamp(numBack, 0, MaxBack);
+		}
+	}
+
+	public void Back()
+	{
+		if (Front.isOn)
+		{
+			num--;
+			num = Mathf.Clamp(num, 0, Max);
+		}
+		else
+		{
+			numBack--;
+			numBack = Mathf.Clamp(numBack, 0, MaxBack);
+		}
+	}
+
+	public void Ok()
+	{
+		PlayerPrefsX.SetColor(bumpers.cars.ID + "BumperColor199", bumpers.Color.color);
+		PlayerPrefs.SetInt(bumpers.cars.ID + "Num59949", num);
+		PlayerPrefsX.SetColor(bumpers.cars.ID + "BumperColor195", bumpers.ColorBack.color);
+		PlayerPrefs.SetInt(bumpers.cars.ID + "Num599948", numBack);
+	}
+
+	/// <summary>
+	/// Refreshes the rear index and label from Bumper when switching to the rear toggle.
+	/// </summary>
+	public void Backss()
+	{
+		numBack = bumpers.numback;
+		if (numBack == 0)
+		{
+			txt.text = "Factory";
+		}
+		else
+		{
+			txt.text = "Custom " + numBack;
+		}
+	}
+}

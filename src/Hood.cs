@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the hood variant at index num; saved colour and index are only read once the per-car flag
+/// has been written.
+/// </summary>
+public class Hood : MonoBehaviour {
+    public Material Color;
+    public GameObject[] Hoods;
+    public CarScript cars;
+    public int num;
+    public int ns;
+    bool news;
+    // Use this for initialization
+    void Start () {
+        // The flag is set by Update, so the first launch keeps Inspector values.
+        news = PlayerPrefsX.GetBool(cars.ID + "ds1c65c16w81vc1c1");
+        if(news == true){
+            Color.color = PlayerPrefsX.GetColor(cars.ID + "HoodColor189");
+
+            num = PlayerPrefs.GetInt(cars.ID + "Num5189");
+
+            for (int i = 0; i < Hoods.Length; i++)
+            {
+                Hoods[num].SetActive(true);
+                if (num > i)
+                {
+                    Hoods[i].SetActive(false);
+                }
+                if (num < i)
+                {
+                    Hoods[i].SetActive(false);
+                }
+            }
+        }
+	}
+	
+    void Update()
+    {
+        news = true;
+        PlayerPrefsX.SetBool(cars.ID + "ds1c65c16w81vc1c1",news);
+        // Re-applied every frame because HoodUI writes num each frame.
+        for (int i = 0; i < Hoods.Length; i++)
+        {
+            Hoods[num].SetActive(true);
+            if (num > i)
+            {
+                Hoods[i].SetActive(false);
+            }
+            if (num < i)
+            {
+                Hoods[i].SetActive(false);
+            }
+        }
+    }
+}
