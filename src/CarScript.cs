@@ -34,10 +34,11 @@ public class CarScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Writes the flag and plate numbers every frame, so the last values before leaving the
-        // scene are what get loaded next time.
+        // Writes the flag, body colour and plate numbers every frame, so the last values before
+        // leaving the scene are what get loaded next time.
         news = true;
         PlayerPrefsX.SetBool(ID + "156s6d19d11sasw156",news);
+        PlayerPrefsX.SetColor(ID + "BodyColor5598", BodyColor.color);
         PlayerPrefs.SetString(ID + "15191s19",NumberAZ);
         PlayerPrefs.SetString(ID + "15191s65", NumberRU);
 	}
