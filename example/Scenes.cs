@@ -71,9 +71,8 @@ public static class Scenes
         var camera = Add<MenuCamera>("MenuCamera", null);
         camera.posiion = "Pos1";
         camera._followOffset = new Vector3(0f, 2f, -6f);
-        Add<Transform>("Pos1", null).gameObject.tag = "Pos1";
-        var side = Add<Transform>("Pos2", null);
-        side.gameObject.tag = "Pos2";
+        new GameObject("Pos1").tag = "Pos1";
+        var side = new GameObject("Pos2") { tag = "Pos2" }.transform;
         side.position = new Vector3(10f, 0f, 0f);
         side.eulerAngles = new Vector3(0f, 90f, 0f);
     }
@@ -157,6 +156,6 @@ public static class Scenes
     static T Add<T>(string name, GameObject parent) where T : Component, new()
     {
         var go = parent == null ? new GameObject(name) : Child(name, parent);
-        return go.GetComponent<T>() ?? go.AddComponent<T>();
+        return go.AddComponent<T>();
     }
 }
