@@ -27,9 +27,9 @@ public class CarScript : MonoBehaviour {
             BodyColor.color = PlayerPrefsX.GetColor(ID + "BodyColor5598");
             NumberAZ = PlayerPrefs.GetString(ID + "15191s19");
             NumberRU = PlayerPrefs.GetString(ID + "15191s65");
-            // Starts the hazard-light blink cycle, but only when saved data exists.
-            StartCoroutine(DLOff());
         }
+        // Starts the hazard-light blink cycle.
+        StartCoroutine(DLOff());
 	}
 	
 	// Update is called once per frame

@@ -13,7 +13,7 @@ public class Hood : MonoBehaviour {
     bool news;
     // Use this for initialization
     void Start () {
-        // The flag is set by Update, so the first launch keeps Inspector values.
+        // The flag is set by HoodUI.Ok with the data, so until then the Inspector values stay.
         news = PlayerPrefsX.GetBool(cars.ID + "ds1c65c16w81vc1c1");
         if(news == true){
             Color.color = PlayerPrefsX.GetColor(cars.ID + "HoodColor189");
@@ -37,8 +37,6 @@ public class Hood : MonoBehaviour {
 	
     void Update()
     {
-        news = true;
-        PlayerPrefsX.SetBool(cars.ID + "ds1c65c16w81vc1c1",news);
         // Re-applied every frame because HoodUI writes num each frame.
         for (int i = 0; i < Hoods.Length; i++)
         {

@@ -62,8 +62,9 @@ public class HoodUI : MonoBehaviour {
 
     public void Ok()
     {
-        // Keys match Hood.Start; the existence flag is written by Hood.Update.
+        // Keys match Hood.Start; the existence flag is written with them.
         PlayerPrefsX.SetColor(hood.cars.ID + "HoodColor189", hood.Color.color);
         PlayerPrefs.SetInt(hood.cars.ID + "Num5189", num);
+        PlayerPrefsX.SetBool(hood.cars.ID + "ds1c65c16w81vc1c1", true);
     }
 }

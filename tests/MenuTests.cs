@@ -127,6 +127,9 @@ public class MenuTests
     [Fact]
     public void HoodChoiceAndColourAreSavedByOk()
     {
+        Load("Game");
+        Load("Game");
+        Assert.Equal(new Color(1f, 1f, 1f), Find<Hood>().Color.color);
         OpenGarage();
         var ui = Find<HoodUI>();
         ui.Next();
