@@ -19,14 +19,14 @@ public class Body : MonoBehaviour
 		num = PlayerPrefs.GetInt(cars.ID + "Num33677");
 		for (int i = 0; i < Bodys.Length; i++)
 		{
-			Bodys[num].SetActive(value: true);
+			Bodys[num].SetActive(true);
 			if (num > i)
 			{
-				Bodys[i].SetActive(value: false);
+				Bodys[i].SetActive(false);
 			}
 			if (num < i)
 			{
-				Bodys[i].SetActive(value: false);
+				Bodys[i].SetActive(false);
 			}
 		}
 	}
@@ -36,14 +36,14 @@ public class Body : MonoBehaviour
 		for (int i = 0; i < Bodys.Length; i++)
 		{
 			// Re-applied every frame so the index written by BodyUI takes effect immediately.
-			Bodys[num].SetActive(value: true);
+			Bodys[num].SetActive(true);
 			if (num > i)
 			{
-				Bodys[i].SetActive(value: false);
+				Bodys[i].SetActive(false);
 			}
 			if (num < i)
 			{
-				Bodys[i].SetActive(value: false);
+				Bodys[i].SetActive(false);
 			}
 		}
 	}

@@ -31,13 +31,13 @@ public class BodyUI : MonoBehaviour
 		}
 		if (Bodys.Bodys.Length == 0)
 		{
-			Nexts.gameObject.SetActive(value: false);
-			Backs.gameObject.SetActive(value: false);
+			Nexts.gameObject.SetActive(false);
+			Backs.gameObject.SetActive(false);
 		}
 		else
 		{
-			Nexts.gameObject.SetActive(value: true);
-			Backs.gameObject.SetActive(value: true);
+			Nexts.gameObject.SetActive(true);
+			Backs.gameObject.SetActive(true);
 		}
 	}
 
@@ -57,13 +57,13 @@ public class BodyUI : MonoBehaviour
 		Bodys.num = num;
 		if (Bodys.Bodys.Length == 0)
 		{
-			Nexts.gameObject.SetActive(value: false);
-			Backs.gameObject.SetActive(value: false);
+			Nexts.gameObject.SetActive(false);
+			Backs.gameObject.SetActive(false);
 		}
 		else
 		{
-			Nexts.gameObject.SetActive(value: true);
-			Backs.gameObject.SetActive(value: true);
+			Nexts.gameObject.SetActive(true);
+			Backs.gameObject.SetActive(true);
 		}
 	}
 

@@ -34,28 +34,28 @@ public class Bumper : MonoBehaviour
 		num = PlayerPrefs.GetInt(cars.ID + "Num59949");
 		for (int i = 0; i < Bumpers.Length; i++)
 		{
-			Bumpers[num].SetActive(value: true);
+			Bumpers[num].SetActive(true);
 			if (num > i)
 			{
-				Bumpers[i].SetActive(value: false);
+				Bumpers[i].SetActive(false);
 			}
 			if (num < i)
 			{
-				Bumpers[i].SetActive(value: false);
+				Bumpers[i].SetActive(false);
 			}
 		}
 		numback = PlayerPrefs.GetInt(cars.ID + "Num599948");
 		ColorBack.color = PlayerPrefsX.GetColor(cars.ID + "BumperColor195");
 		for (int j = 0; j < BumpersBack.Length; j++)
 		{
-			BumpersBack[numback].SetActive(value: true);
+			BumpersBack[numback].SetActive(true);
 			if (numback > j)
 			{
-				BumpersBack[j].SetActive(value: false);
+				BumpersBack[j].SetActive(false);
 			}
 			if (numback < j)
 			{
-				BumpersBack[j].SetActive(value: false);
+				BumpersBack[j].SetActive(false);
 			}
 		}
 	}
@@ -74,26 +74,26 @@ public class Bumper : MonoBehaviour
 		// with its own material.
 		for (int i = 0; i < Bumpers.Length; i++)
 		{
-			Bumpers[num].SetActive(value: true);
+			Bumpers[num].SetActive(true);
 			if (num > i)
 			{
-				Bumpers[i].SetActive(value: false);
+				Bumpers[i].SetActive(false);
 			}
 			if (num < i)
 			{
-				Bumpers[i].SetActive(value: false);
+				Bumpers[i].SetActive(false);
 			}
 		}
 		for (int j = 0; j < BumpersBack.Length; j++)
 		{
-			BumpersBack[numback].SetActive(value: true);
+			BumpersBack[numback].SetActive(true);
 			if (numback > j)
 			{
-				BumpersBack[j].SetActive(value: false);
+				BumpersBack[j].SetActive(false);
 			}
 			if (numback < j)
 			{
-				BumpersBack[j].SetActive(value: false);
+				BumpersBack[j].SetActive(false);
 			}
 		}
 	}

@@ -92,14 +92,14 @@ public class BumperUI : MonoBehaviour
 	{
 		if (Front.isOn)
 		{
-			colors.gameObject.SetActive(value: true);
+			colors.gameObject.SetActive(true);
 			// The picker gets the shared material, so colour edits apply to the bumper directly
 			// before any save.
 			colors.ColorMat = bumpers.Color;
 		}
 		else
 		{
-			colors.gameObject.SetActive(value: true);
+			colors.gameObject.SetActive(true);
 			colors.ColorMat = bumpers.ColorBack;
 		}
 	}
