@@ -7,7 +7,7 @@ public class BodyUI : MonoBehaviour
 
 	public int num;
 
-	private Body Bodys;
+	private Body body;
 
 	public Text txt;
 
@@ -19,8 +19,8 @@ public class BodyUI : MonoBehaviour
 	{
 		// Every frame the UI pushes its index into Body.num, so this script owns the current
 		// selection while the screen is open.
-		Bodys = Object.FindObjectOfType<Body>().GetComponent<Body>();
-		num = Bodys.num;
+		body = Object.FindObjectOfType<Body>().GetComponent<Body>();
+		num = body.num;
 		if (num == 0)
 		{
 			txt.text = "Factory";
@@ -29,7 +29,7 @@ public class BodyUI : MonoBehaviour
 		{
 			txt.text = "Body " + num;
 		}
-		if (Bodys.Bodys.Length == 0)
+		if (body.Bodys.Length == 0)
 		{
 			Nexts.gameObject.SetActive(false);
 			Backs.gameObject.SetActive(false);
@@ -43,7 +43,7 @@ public class BodyUI : MonoBehaviour
 
 	private void Update()
 	{
-		Bodys = Object.FindObjectOfType<Body>().GetComponent<Body>();
+		body = Object.FindObjectOfType<Body>().GetComponent<Body>();
 		if (num == 0)
 		{
 			txt.text = "Factory";
@@ -53,9 +53,9 @@ public class BodyUI : MonoBehaviour
 			txt.text = "Body " + num;
 		}
 		// Clamp range is 0 to Length - 1; with an empty array Max is -1.
-		Max = Bodys.Bodys.Length - 1;
-		Bodys.num = num;
-		if (Bodys.Bodys.Length == 0)
+		Max = body.Bodys.Length - 1;
+		body.num = num;
+		if (body.Bodys.Length == 0)
 		{
 			Nexts.gameObject.SetActive(false);
 			Backs.gameObject.SetActive(false);
@@ -83,6 +83,6 @@ public class BodyUI : MonoBehaviour
 	{
 		// Only this call persists the body choice; browsing alone changes the view but not the
 		// saved key.
-		PlayerPrefs.SetInt(Bodys.cars.ID + "Num33677", num);
+		PlayerPrefs.SetInt(body.cars.ID + "Num33677", num);
 	}
 }

@@ -17,7 +17,7 @@ public class Bumper : MonoBehaviour
 
 	public int numback;
 
-	private bool news;
+	private bool saved;
 
 	/// <summary>
 	/// The flag is saved only from Update, so on a car's first load nothing has been stored and the
@@ -25,8 +25,8 @@ public class Bumper : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		news = PlayerPrefsX.GetBool(cars.ID + "156s6d19d11sa6s1s6");
-		if (!news)
+		saved = PlayerPrefsX.GetBool(cars.ID + "156s6d19d11sa6s1s6");
+		if (!saved)
 		{
 			return;
 		}
@@ -64,8 +64,8 @@ public class Bumper : MonoBehaviour
 	{
 		// Writes flag, both colours and both indices every frame, so the bumper choice persists
 		// even without pressing Ok.
-		news = true;
-		PlayerPrefsX.SetBool(cars.ID + "156s6d19d11sa6s1s6", news);
+		saved = true;
+		PlayerPrefsX.SetBool(cars.ID + "156s6d19d11sa6s1s6", saved);
 		PlayerPrefsX.SetColor(cars.ID + "BumperColor199", Color.color);
 		PlayerPrefs.SetInt(cars.ID + "Num59949", num);
 		PlayerPrefsX.SetColor(cars.ID + "BumperColor195", ColorBack.color);

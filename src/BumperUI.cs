@@ -11,7 +11,7 @@ public class BumperUI : MonoBehaviour
 
 	public int numBack;
 
-	private Bumper bumpers;
+	private Bumper bumper;
 
 	public ColorS colors;
 
@@ -25,11 +25,11 @@ public class BumperUI : MonoBehaviour
 	{
 		// Start reads only the index for whichever toggle is on; the other index stays 0 until
 		// Backss or Update changes it.
-		bumpers = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
-		num = bumpers.num;
+		bumper = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
+		num = bumper.num;
 		if (Front.isOn)
 		{
-			num = bumpers.num;
+			num = bumper.num;
 			if (num == 0)
 			{
 				txt.text = "Factory";
@@ -40,7 +40,7 @@ public class BumperUI : MonoBehaviour
 			}
 			return;
 		}
-		numBack = bumpers.numback;
+		numBack = bumper.numback;
 		if (numBack == 0)
 		{
 			txt.text = "Factory";
@@ -53,7 +53,7 @@ public class BumperUI : MonoBehaviour
 
 	private void Update()
 	{
-		bumpers = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
+		bumper = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
 		// Update labels index 0 as "None", while Start and Backss label it "Factory".
 		if (Front.isOn)
 		{
@@ -78,13 +78,13 @@ public class BumperUI : MonoBehaviour
 		// the rear range is 0 until that toggle is selected.
 		if (Front.isOn)
 		{
-			Max = bumpers.Bumpers.Length - 1;
-			bumpers.num = num;
+			Max = bumper.Bumpers.Length - 1;
+			bumper.num = num;
 		}
 		if (Backs.isOn)
 		{
-			MaxBack = bumpers.BumpersBack.Length - 1;
-			bumpers.numback = numBack;
+			MaxBack = bumper.BumpersBack.Length - 1;
+			bumper.numback = numBack;
 		}
 	}
 
@@ -95,12 +95,12 @@ public class BumperUI : MonoBehaviour
 			colors.gameObject.SetActive(true);
 			// The picker gets the shared material, so colour edits apply to the bumper directly
 			// before any save.
-			colors.ColorMat = bumpers.Color;
+			colors.ColorMat = bumper.Color;
 		}
 		else
 		{
 			colors.gameObject.SetActive(true);
-			colors.ColorMat = bumpers.ColorBack;
+			colors.ColorMat = bumper.ColorBack;
 		}
 	}
 
@@ -134,10 +134,10 @@ public class BumperUI : MonoBehaviour
 
 	public void Ok()
 	{
-		PlayerPrefsX.SetColor(bumpers.cars.ID + "BumperColor199", bumpers.Color.color);
-		PlayerPrefs.SetInt(bumpers.cars.ID + "Num59949", num);
-		PlayerPrefsX.SetColor(bumpers.cars.ID + "BumperColor195", bumpers.ColorBack.color);
-		PlayerPrefs.SetInt(bumpers.cars.ID + "Num599948", numBack);
+		PlayerPrefsX.SetColor(bumper.cars.ID + "BumperColor199", bumper.Color.color);
+		PlayerPrefs.SetInt(bumper.cars.ID + "Num59949", num);
+		PlayerPrefsX.SetColor(bumper.cars.ID + "BumperColor195", bumper.ColorBack.color);
+		PlayerPrefs.SetInt(bumper.cars.ID + "Num599948", numBack);
 	}
 
 	/// <summary>
@@ -145,7 +145,7 @@ public class BumperUI : MonoBehaviour
 	/// </summary>
 	public void Backss()
 	{
-		numBack = bumpers.numback;
+		numBack = bumper.numback;
 		if (numBack == 0)
 		{
 			txt.text = "Factory";

@@ -16,14 +16,14 @@ public class CarScript : MonoBehaviour {
     public GameObject DLight;
     public GameObject BrakeLight;
     public GameObject Light;
-    bool news;
+    bool saved;
 
     // Use this for initialization
     void Start () {
         // The flag is only set after a first Update, so a car that was never shown keeps its
         // Inspector defaults instead of zeroed prefs.
-        news = PlayerPrefsX.GetBool(ID + "156s6d19d11sasw156");
-        if(news == true){
+        saved = PlayerPrefsX.GetBool(ID + "156s6d19d11sasw156");
+        if(saved == true){
             BodyColor.color = PlayerPrefsX.GetColor(ID + "BodyColor5598");
             NumberAZ = PlayerPrefs.GetString(ID + "15191s19");
             NumberRU = PlayerPrefs.GetString(ID + "15191s65");
@@ -36,8 +36,8 @@ public class CarScript : MonoBehaviour {
 	void Update () {
         // Writes the flag, body colour and plate numbers every frame, so the last values before
         // leaving the scene are what get loaded next time.
-        news = true;
-        PlayerPrefsX.SetBool(ID + "156s6d19d11sasw156",news);
+        saved = true;
+        PlayerPrefsX.SetBool(ID + "156s6d19d11sasw156",saved);
         PlayerPrefsX.SetColor(ID + "BodyColor5598", BodyColor.color);
         PlayerPrefs.SetString(ID + "15191s19",NumberAZ);
         PlayerPrefs.SetString(ID + "15191s65", NumberRU);

@@ -7,7 +7,7 @@ using UnityEngine;
 public class CarSelected : MonoBehaviour {
     public GameObject[] Car;
     public int num;
-    int ss;
+    int max;
 
     // Use this for initialization
     void Start () {
@@ -43,8 +43,8 @@ public class CarSelected : MonoBehaviour {
                 Car[i].SetActive(false);
             }
         }
-        // ss is only set in Update, so Next or Back before the first Update clamps against 0.
-        ss = Car.Length - 1;
+        // max is only set in Update, so Next or Back before the first Update clamps against 0.
+        max = Car.Length - 1;
 	
 	}
 
@@ -54,12 +54,12 @@ public class CarSelected : MonoBehaviour {
     public void Next()
     {
         num += 1;
-        num = Mathf.Clamp(num, 0, ss);
+        num = Mathf.Clamp(num, 0, max);
     }
 
     public void Back()
     {
         num -= 1;
-        num = Mathf.Clamp(num, 0, ss);
+        num = Mathf.Clamp(num, 0, max);
     }
 }

@@ -10,12 +10,12 @@ public class Hood : MonoBehaviour {
     public CarScript cars;
     public int num;
     public int ns;
-    bool news;
+    bool saved;
     // Use this for initialization
     void Start () {
         // The flag is set by HoodUI.Ok with the data, so until then the Inspector values stay.
-        news = PlayerPrefsX.GetBool(cars.ID + "ds1c65c16w81vc1c1");
-        if(news == true){
+        saved = PlayerPrefsX.GetBool(cars.ID + "ds1c65c16w81vc1c1");
+        if(saved == true){
             Color.color = PlayerPrefsX.GetColor(cars.ID + "HoodColor189");
 
             num = PlayerPrefs.GetInt(cars.ID + "Num5189");

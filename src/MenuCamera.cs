@@ -27,17 +27,17 @@ public class MenuCamera : MonoBehaviour {
         ry = leader.eulerAngles.y;
         rz = leader.eulerAngles.z;
 
-        Vector3 _targetRigid = leader.position + this._followOffset;
+        Vector3 targetPosition = leader.position + this._followOffset;
 
         // Moves a fixed tenth of the gap per frame by default, so the speed depends on frame rate.
-        transform.position += (_targetRigid - transform.position) * followSharpness;
+        transform.position += (targetPosition - transform.position) * followSharpness;
 
         Quaternion targetRot = Quaternion.Euler(rx, ry, rz);
         transform.rotation = Quaternion.Slerp(transform.rotation, targetRot, Time.deltaTime * 2.0f);
     }
 
-    public void SS(string ls)
+    public void SS(string targetTag)
     {
-        posiion = ls;
+        posiion = targetTag;
     }
 }

@@ -7,39 +7,39 @@ using UnityEngine;
 public class MusicOrSound : MonoBehaviour {
     public bool Music;
     public bool Sound;
-    AudioSource audi;
-    bool m;
-    bool s;
+    AudioSource audioSource;
+    bool musicOn;
+    bool soundOn;
 
     // Use this for initialization
     void Start () {
-        audi = GetComponent<AudioSource>();
-        m = PlayerPrefsX.GetBool("Music");
-        s = PlayerPrefsX.GetBool("Sound");
+        audioSource = GetComponent<AudioSource>();
+        musicOn = PlayerPrefsX.GetBool("Music");
+        soundOn = PlayerPrefsX.GetBool("Sound");
         if(Music == true)
         {
-            audi.enabled = m;
+            audioSource.enabled = musicOn;
         }
         if(Sound == true)
         {
-            audi.enabled = s;
+            audioSource.enabled = soundOn;
         }
     }
 	
 	// Update is called once per frame
 	void Update () {
-        audi = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         // Read every frame so a settings change applies without reloading; an unset flag reads
         // false and mutes.
-        m = PlayerPrefsX.GetBool("Music");
-        s = PlayerPrefsX.GetBool("Sound");
+        musicOn = PlayerPrefsX.GetBool("Music");
+        soundOn = PlayerPrefsX.GetBool("Sound");
         if (Music == true)
         {
-            audi.enabled = m;
+            audioSource.enabled = musicOn;
         }
         if (Sound == true)
         {
-            audi.enabled = s;
+            audioSource.enabled = soundOn;
         }
     }
 }
