@@ -23,8 +23,8 @@ public class BumperUI : MonoBehaviour
 
 	public void Start()
 	{
-		// Start reads only the index for whichever toggle is on; the other index stays 0 until
-		// Backss or Update changes it.
+		// Start reads the front index, and the rear one only while Front is off; otherwise the rear
+		// index stays 0 until Backss reads it.
 		bumper = Object.FindObjectOfType<Bumper>().GetComponent<Bumper>();
 		num = bumper.num;
 		if (Front.isOn)

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class ColorS : MonoBehaviour {
     /// <summary>
-    /// Set by HoodUI or GrillsUI before the panel opens, so the same buttons paint whichever part
+    /// Set by BumperUI, GrillsUI or HoodUI before the panel opens, so the same buttons paint whichever part
     /// was chosen. Changing a shared material changes every object using it.
     /// </summary>
     public Material ColorMat;

@@ -49,7 +49,7 @@ public class GrillsUI : MonoBehaviour {
         {
             txt.text = "Custom " + num;
         }
-        // With an empty Grillss, Max becomes -1 and Clamp in Next/Back gives -1.
+        // With an empty Grillss, Max becomes -1 and Next then gives -1.
         Max = grills.Grillss.Length - 1;
         // Pushes the shown choice to Grills at once as a preview; only Ok writes it to prefs.
         grills.num = num;

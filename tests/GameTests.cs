@@ -1,4 +1,4 @@
-// The Game's jobs, through the game's scripts as the "Game" scene joins them.
+// What the Game does, through the game's scripts as the "Game" scene joins them.
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityStandardAssets.Vehicles.Car;

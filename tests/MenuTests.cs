@@ -1,4 +1,4 @@
-// The Menu's jobs, through the game's scripts as the "Menu" scene joins them.
+// What the Menu does, through the game's scripts as the "Menu" scene joins them.
 using System.Linq;
 using UnityEngine;
 using Xunit;
